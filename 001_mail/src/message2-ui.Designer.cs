@@ -1,0 +1,6 @@
+namespace mail
+    {
+    partial class message2
+        {
+        }
+    }

@@ -1,0 +1,6 @@
+namespace mail
+    {
+    partial class recieve
+        {
+        }
+    }
