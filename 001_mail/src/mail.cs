@@ -136,18 +136,18 @@ namespace mail
                     }
                     // These box paths are relative to the current directory, while the setting.ini
                     // checks use مجلدي. GetFiles throws if a box folder is missing.
-                    ملفاتالوارد = Directory.GetFiles("بيانات\\" + رقمالحساب + @"\الوارد", "*", SearchOption.TopDirectoryOnly);
+                    ملفاتالوارد = Directory.GetFiles(".\\بيانات\\" + رقمالحساب + @"\الوارد", "*", SearchOption.TopDirectoryOnly);
                     // RemoveAt then Insert at the same index replaces the label without
                     // reordering. With 4 files the label is "صندوق الوارد 4".
                     this.قائمة1.Items.RemoveAt(3);
                     this.قائمة1.Items.Insert(3, "صندوق الوارد " + ملفاتالوارد.Length);
-                    ملفاتالصادر = Directory.GetFiles("بيانات\\" + رقمالحساب + @"\الصادر", "*", SearchOption.TopDirectoryOnly);
+                    ملفاتالصادر = Directory.GetFiles(".\\بيانات\\" + رقمالحساب + @"\الصادر", "*", SearchOption.TopDirectoryOnly);
                     this.قائمة1.Items.RemoveAt(4);
                     this.قائمة1.Items.Insert(4, "صندوق الصادر " + ملفاتالصادر.Length);
-                    ملفاتالحفظ = Directory.GetFiles("بيانات\\" + رقمالحساب + @"\الحافظ", "*", SearchOption.TopDirectoryOnly);
+                    ملفاتالحفظ = Directory.GetFiles(".\\بيانات\\" + رقمالحساب + @"\الحافظ", "*", SearchOption.TopDirectoryOnly);
                     this.قائمة1.Items.RemoveAt(5);
                     this.قائمة1.Items.Insert(5, "صندوق الحفظ " + ملفاتالحفظ.Length);
-                    ملفاتالمهملات = Directory.GetFiles("بيانات\\" + رقمالحساب + @"\المهملات", "*", SearchOption.TopDirectoryOnly);
+                    ملفاتالمهملات = Directory.GetFiles(".\\بيانات\\" + رقمالحساب + @"\المهملات", "*", SearchOption.TopDirectoryOnly);
                     this.قائمة1.Items.RemoveAt(6);
                     this.قائمة1.Items.Insert(6, "صندوق المهملات " + ملفاتالمهملات.Length);
                     this.قائمة1.SelectedIndex = الرقم;
@@ -305,7 +305,7 @@ namespace mail
             {
                 // Path normalization collapses the doubled backslash in this verbatim literal, so
                 // it names بيانات\<n>.
-                DeleteDirectory(@"بيانات\\" + رقمالحساب);
+                DeleteDirectory(@".\بيانات\\" + رقمالحساب);
                 عدد2 = Directory.GetDirectories("بيانات", "*", SearchOption.TopDirectoryOnly);
                 flag = عدد2.Length == 0;
                 if (flag)
@@ -321,10 +321,10 @@ namespace mail
                     for (int i = 0; i <= (عدد2.Length - 1); i++)
                     {
                         ح2 = i + 1;
-                        flag = Directory.Exists(@"بيانات\\" + ح2);
+                        flag = Directory.Exists(@".\بيانات\\" + ح2);
                         if (!flag)
                         {
-                            Directory.Move(@"بيانات\\" + (i + 2), @"بيانات\" + ح2);
+                            Directory.Move(@".\بيانات\\" + (i + 2), @".\بيانات\" + ح2);
                         }
                     }
                 }

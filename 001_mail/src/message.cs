@@ -51,7 +51,7 @@ namespace mail
             {
                 أسماء.Clear();
                 this.رسائلي.Items.Clear();
-                مسارالرسائل = @"بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق;
+                مسارالرسائل = @".\بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق;
                 كافةالرسائل = Directory.GetFiles(مسارالرسائل, "*", SearchOption.TopDirectoryOnly);
                 bool flag = كافةالرسائل.Length == 0;
                 if (flag)
@@ -156,7 +156,7 @@ namespace mail
                 else
                 {
                     ر2 = Path.GetFileName(ر1);
-                    File.Move(ر1, "بيانات\\" + mail.رقمالحساب + @"\المهملات\" + ر2);
+                    File.Move(ر1, ".\\بيانات\\" + mail.رقمالحساب + @"\المهملات\" + ر2);
                 }
             }
             ف1 = Path.GetDirectoryName(ر1);
@@ -172,7 +172,7 @@ namespace mail
                 }
                 else
                 {
-                    Directory.Move(ف3, "بيانات\\" + mail.رقمالحساب + @"\المهملات\" + ف2);
+                    Directory.Move(ف3, ".\\بيانات\\" + mail.رقمالحساب + @"\المهملات\" + ف2);
                 }
             }
             this.التعرفعلىنوعالصندوق();

@@ -84,7 +84,7 @@ namespace mail
 		    حسابات1 = Directory.GetDirectories("بيانات","*" ,SearchOption.TopDirectoryOnly);
 		    
 		    for(int i=1; i<=حسابات1.Length; i++) {
-		        setting_file_name = "بيانات\\" + i + "\\setting.ini"; 
+		        setting_file_name = ".\\بيانات\\" + i + "\\setting.ini"; 
 			    xml_items.Clear();
 					XmlReader reader = XmlReader.Create(setting_file_name);
 					try {

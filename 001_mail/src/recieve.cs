@@ -44,7 +44,7 @@ namespace mail
                 {
                 // This is a relative path, resolved against the working directory, while messages
                 // are written under mail.مجلدي.
-                setting_file_name = "بيانات\\" + mail.رقمالحساب + "\\" + "setting.ini";
+                setting_file_name = ".\\بيانات\\" + mail.رقمالحساب + "\\" + "setting.ini";
                 xml_items.Clear();
                 using (XmlReader readerxml = XmlReader.Create(setting_file_name))
                     {
@@ -109,7 +109,7 @@ namespace mail
                         
                             علم = "مرفقات ";
                             ملفاتي +=  file.FileName ;
-                        مجلدملفات = @"بيانات\" + mail.رقمالحساب + @"\الوارد\" + اسم1;
+                        مجلدملفات = @".\بيانات\" + mail.رقمالحساب + @"\الوارد\" + اسم1;
                         // Skips any attachment whose name would resolve outside its numbered
                         // folder.
                         if (!داخلالمجلد(مجلدملفات + @"\" + رقمملف, file.FileName))

@@ -61,7 +61,7 @@ namespace mail
             {
             try
                 {
-                setting_file_name = "بيانات\\" + mail.رقمالحساب + "\\" + "setting.ini";
+                setting_file_name = ".\\بيانات\\" + mail.رقمالحساب + "\\" + "setting.ini";
                 xml_items.Clear();
                 using (XmlReader readerxml = XmlReader.Create(setting_file_name))
                     {
@@ -119,7 +119,7 @@ namespace mail
 
             // The sent copy has no unread marker and uses a path relative to the working
             // directory.
-            System.IO.File.WriteAllText(@"بيانات\" + mail.رقمالحساب + @"\الصادر\" + اسمالملف + ".م", "العنوان: "+ عنوان2.Text + "\r\nجهة الإتصال: " + جهة2.Text + "\r\n \r\n" + نص2.Text);
+            System.IO.File.WriteAllText(@".\بيانات\" + mail.رقمالحساب + @"\الصادر\" + اسمالملف + ".م", "العنوان: "+ عنوان2.Text + "\r\nجهة الإتصال: " + جهة2.Text + "\r\n \r\n" + نص2.Text);
             Close();
             Dispose();
             }

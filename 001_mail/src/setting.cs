@@ -439,9 +439,9 @@ namespace mail
             الحسابات1 ++;
             
             if(mail.الإعداد == "جديد") {
-                if(!Directory.Exists("بيانات\\" + الحسابات1)) {
-                    DirectoryInfo di = Directory.CreateDirectory("بيانات\\" + الحسابات1);
-                    اسممجلدي = "بيانات\\" + الحسابات1;
+                if(!Directory.Exists(".\\بيانات\\" + الحسابات1)) {
+                    DirectoryInfo di = Directory.CreateDirectory(".\\بيانات\\" + الحسابات1);
+                    اسممجلدي = ".\\بيانات\\" + الحسابات1;
                     DirectoryInfo da = Directory.CreateDirectory(اسممجلدي + "\\الوارد");
                     DirectoryInfo da1 = Directory.CreateDirectory(اسممجلدي + "\\الصادر");
                     DirectoryInfo da2 = Directory.CreateDirectory(اسممجلدي + "\\الحافظ");
@@ -485,7 +485,7 @@ namespace mail
 
 			}
 
-			pp3 = "بيانات\\" + الحسابات1 + "\\setting.ini";
+			pp3 = ".\\بيانات\\" + الحسابات1 + "\\setting.ini";
 			XmlWriter writer = XmlWriter.Create(pp3);
 			try {
 
@@ -591,7 +591,7 @@ namespace mail
 			    خوادم.SelectedIndex = 3;
 			    خوادم.Visible = false;
 			    
-			    setting_file_name = "بيانات\\" + mail.رقمالحساب + "\\setting.ini"; 
+			    setting_file_name = ".\\بيانات\\" + mail.رقمالحساب + "\\setting.ini"; 
 			    xml_items.Clear();
 					XmlReader reader = XmlReader.Create(setting_file_name);
 					try {
