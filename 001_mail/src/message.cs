@@ -58,7 +58,6 @@ namespace mail
                 {
                     Console.Beep();
                     base.Close();
-                    base.Dispose();
                 }
                 else
                 {

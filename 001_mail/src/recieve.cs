@@ -153,7 +153,6 @@ namespace mail
                 pop.Close();
             // The window closes itself once the fetch is done; it has no controls of its own.
             Close();
-            Dispose();
 
             KeyPreview = true;
             }
