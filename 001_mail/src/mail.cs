@@ -342,39 +342,41 @@ namespace mail
         {
             this.Text = "إرسال البريد الإلكتروني";
             رقمالحساب = 1;
-            اسمالصندوق = "";
+            اسمالصندوق = "الوارد";
             علم = "لا";
             الرقم = 0;
             الإعداد = "جديد";
             مجلدي = Application.StartupPath;
-            bool flag = File.Exists(مجلدي + @"\بيانات\setting.ini");
-            if (flag)
-            {
-                ب1 = File.ReadAllText(مجلدي + @"\بيانات\setting.ini");
-                // int.Parse throws FormatException if the file does not hold just a number, and
-                // nothing in Load catches it.
-                رقمالحساب = int.Parse(ب1);
-                flag = this.قراءةمسار == "";
-                if (flag)
-                {
-                    recieve recieve = new recieve();
-                    recieve.ShowDialog(this);
-                }
-                else
-                {
-                    send send = new send();
-                    send.ShowDialog(this);
-                }
-            }
             string[] commandLineArgs = Environment.GetCommandLineArgs();
             this.مسارمتعدد = Environment.GetCommandLineArgs();
             // Starts at 1 to skip the executable path. Only the last argument is kept.
             int i = 1;
+            bool flag;
             while (true)
             {
                 flag = i < commandLineArgs.Length;
                 if (!flag)
                 {
+                    // The last argument is read by now, so a start with a file opens send below.
+                    flag = File.Exists(مجلدي + @"\بيانات\setting.ini");
+                    if (flag)
+                    {
+                        ب1 = File.ReadAllText(مجلدي + @"\بيانات\setting.ini");
+                        // int.Parse throws FormatException if the file does not hold just a number, and
+                        // nothing in Load catches it.
+                        رقمالحساب = int.Parse(ب1);
+                        flag = this.قراءةمسار == "";
+                        if (flag)
+                        {
+                            recieve recieve = new recieve();
+                            recieve.ShowDialog(this);
+                        }
+                        else
+                        {
+                            send send = new send();
+                            send.ShowDialog(this);
+                        }
+                    }
                     Assembly executingAssembly = Assembly.GetExecutingAssembly();
                     Stream startStream = executingAssembly.GetManifestResourceStream(Application.ProductName + ".start.wav");
                     SoundPlayer startPlayer = new SoundPlayer(startStream);

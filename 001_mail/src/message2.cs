@@ -22,7 +22,7 @@ namespace mail
             try
                 {
                 محتوى1 = System.IO.File.ReadAllText(mail.مجلدي + "\\" + @"بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + message.اسمملفي);
-                اسممرفق = System.IO.Path.GetFileNameWithoutExtension(mail.مجلدي) + @"\" + @"بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + message.اسمملفي;
+                اسممرفق = System.IO.Path.GetFileNameWithoutExtension(message.اسمملفي);
                 اسممرفق = mail.مجلدي + "\\" + @"بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + اسممرفق;
                 // Replace removes every occurrence of the marker text, not only the one at the
                 // start of the file.
