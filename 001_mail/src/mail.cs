@@ -244,6 +244,9 @@ namespace mail
                 {
                     base.Close();
                     base.Dispose();
+                    // Nothing is left to reload, and a message shown now would take the quit
+                    // message meant for the main loop.
+                    return;
                 }
                 // Dialogs may add, move or delete files, so the name and counts are reloaded after
                 // each one.
