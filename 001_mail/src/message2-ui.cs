@@ -111,13 +111,25 @@ namespace mail
             message3 message3 = new message3();
             message3.ShowDialog(this);
             }
+        /// <summary>
+        /// The message's first line holds its subject and its second line the other side's
+        /// address, each after ": ".
+        /// </summary>
         private void رد1_Click(object sender, EventArgs e)
             {
-
+            string[] سطور = محتوى3.Split(new[] { "\r\n" }, StringSplitOptions.None);
+            send.عنوانمعد = سطور[0].Substring(سطور[0].IndexOf(": ") + 2);
+            send.جهةمعدة = سطور[1].Substring(سطور[1].IndexOf(": ") + 2);
+            send رد = new send();
+            رد.ShowDialog(this);
             }
         private void تحويل1_Click(object sender, EventArgs e)
             {
-
+            string[] سطور = محتوى3.Split(new[] { "\r\n" }, StringSplitOptions.None);
+            send.عنوانمعد = سطور[0].Substring(سطور[0].IndexOf(": ") + 2);
+            send.نصمعد = محتوى3;
+            send تحويل = new send();
+            تحويل.ShowDialog(this);
             }
         private TextBox محتوىالرسالة;
         private MenuStrip قائمة1;

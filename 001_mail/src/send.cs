@@ -22,6 +22,12 @@ namespace mail
         public static string أماني = "أماني";
         public static string ن;
         public static string أمان;
+        /// <summary>
+        /// Set by reply and forward in message2 before this window opens; send_Load uses them once.
+        /// </summary>
+        public static string جهةمعدة = "";
+        public static string عنوانمعد = "";
+        public static string نصمعد = "";
         private string[] مسارمتعدد = new[] { "" };
         private string قراءةمسار = "";
         private string username = "";
@@ -180,11 +186,12 @@ namespace mail
             {
             Text = "إنشاء رسالة جديدة";
             جهة1.Text = "عنوان البريد الخاص بجهة الإرسال";
-            جهة2.Text = "";
+            جهة2.Text = جهةمعدة;
             عنوان1.Text = "عنوان الرسالة";
-            عنوان2.Text = "";
+            عنوان2.Text = عنوانمعد;
             نص1.Text = "محتوى الرسالة";
-            نص2.Text = "";
+            نص2.Text = نصمعد;
+            جهةمعدة = عنوانمعد = نصمعد = "";
             زر3.Text = "إضافة مرفقات";
             زر1.Text = "إرسال";
             زر2.Text = "إلغا الأمر";
