@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 
 namespace System.Speech.Synthesis
 {
@@ -122,9 +123,9 @@ namespace System.Speech.Synthesis
             Process process = Start(arguments);
             if (target != null)
             {
-                process.EnableRaisingEvents = true;
-                process.Exited += (sender, e) =>
+                new Thread(() =>
                 {
+                    process.WaitForExit();
                     if (process.ExitCode == 0)
                     {
                         File.Delete(target);
@@ -132,7 +133,7 @@ namespace System.Speech.Synthesis
                     }
                     else
                         File.Delete(partial);
-                };
+                }) { IsBackground = true }.Start();
             }
             byte[] bytes = Encoding.UTF8.GetBytes(text);
             process.StandardInput.BaseStream.Write(bytes, 0, bytes.Length);
