@@ -74,20 +74,26 @@ static class Ui
         {
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> open = Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.Modal && !Handled.Contains(form)).ToList();
+                // A dialog is taken only when no MessageBox of its own is up.
+                Form box = open.FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
+                if (box != null)
                 {
-                    if (!form.Visible || !form.Modal || !Handled.Add(form))
-                        continue;
-                    if (form.GetType().Name == "MessageBoxForm")
+                    Handled.Add(box);
+                    messages.Add(Get<string>(box, "msgbox_text"));
+                    box.DialogResult = answer;
+                }
+                else if (open.Count > 0)
+                {
+                    Handled.Add(open.Last());
+                    // A dialog opened by onDialog is for a Run of its own.
+                    timer.Stop();
+                    try
                     {
-                        messages.Add(Get<string>(form, "msgbox_text"));
-                        form.DialogResult = answer;
+                        (onDialog ?? (dialog => dialog.Close()))(open.Last());
                     }
-                    else
+                    finally
                     {
-                        // A dialog opened by onDialog is for a Run of its own.
-                        timer.Stop();
-                        (onDialog ?? (dialog => dialog.Close()))(form);
                         timer.Start();
                     }
                 }
