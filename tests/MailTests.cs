@@ -303,6 +303,7 @@ public class MailTests
         var opened = new List<Form>();
         Press(main, 4, opened.Add);
         Assert.Empty(opened);
+        Assert.True(List(main).Focused);
         Assert.Equal("صندوق المهملات 1", List(main).Items[6]);
     }
 

@@ -251,6 +251,7 @@ namespace mail
                 // Dialogs may add, move or delete files, so the name and counts are reloaded after
                 // each one.
                 this.البدأ();
+                this.قائمة1.Focus();
             }
         }
 
