@@ -257,7 +257,7 @@ namespace mbLang_studio
         //修飾キー+Escで閉じる
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if ((ModifierKeys != Keys.None) && keyData == Keys.Escape)
+            if ((ModifierKeys != Keys.None) && (keyData & Keys.KeyCode) == Keys.Escape)
             {
                 owari();
             }
