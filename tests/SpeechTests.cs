@@ -35,6 +35,9 @@ public class SpeechTests
     {
         Assert.Contains("Arabic", speech.آلاتالنطق);
         Assert.Contains("English_(America)", speech.آلاتالنطق);
+        int count = speech.آلاتالنطق.Count;
+        speech.تهيئة();
+        Assert.Equal(count, speech.آلاتالنطق.Count);
     }
 
     [Fact]

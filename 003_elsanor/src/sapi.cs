@@ -35,6 +35,8 @@ namespace elsanor
 				
 				Synth.SetOutputToDefaultAudioDevice();
 				SynthList = Synth.GetInstalledVoices();
+				// A second call fills the list anew, in step with SynthList.
+				آلاتالنطق.Clear();
 				foreach (InstalledVoice Voice in SynthList) {
 					آلاتالنطق.Add(Voice.VoiceInfo.Name); 
 				}	
@@ -78,6 +80,7 @@ namespace elsanor
 				if (components != null) {
 					components.Dispose();
 				}
+				Synth.Dispose();
 			}
 			base.Dispose(disposing);
 		}

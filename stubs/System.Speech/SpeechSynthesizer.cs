@@ -45,7 +45,7 @@ namespace System.Speech.Synthesis
         public VoiceInfo VoiceInfo { get; }
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private VoiceInfo voice;
         private string waveFile;
@@ -146,6 +146,13 @@ namespace System.Speech.Synthesis
         {
             if (speaking != null && !speaking.HasExited)
                 speaking.Kill();
+        }
+
+        /// <summary>
+        /// Holds nothing to release: espeak-ng opens and closes the wave file itself.
+        /// </summary>
+        public void Dispose()
+        {
         }
 
         private static Process Start(string arguments)
