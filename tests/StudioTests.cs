@@ -47,8 +47,10 @@ public class StudioTests
         Form1 search = Open();
         Assert.Equal(new[] { "لا يمكن ترك مربع التحرير فارغا" }, Enter(search, ""));
         Assert.False(search.IsDisposed);
+        Enter(search, "عنوان");
         Assert.Equal(new[] { "لم يتم الحصول على الأمر الذي تم إدخاله " }, Enter(search, "كلمة"));
         Assert.True(search.IsDisposed);
+        Assert.Equal("", Ui.Get<TextBox>(search, "mainText").Text);
     }
 
     [Fact]

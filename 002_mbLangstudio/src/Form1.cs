@@ -226,8 +226,10 @@ namespace mbLang_studio
                         MessageBox.Show("لم يتم الحصول على الأمر الذي تم إدخاله ");
                         mainText.Text = "";
                         mainText.Focus();
-                        // Close ends this window once the message has been acknowledged.
+                        // Close ends this window once the message has been acknowledged, and there
+                        // is no page to show in it.
                         Close();
+                        return;
                     }
                     //改行
                     mainText.Multiline = true;

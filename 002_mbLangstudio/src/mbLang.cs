@@ -113,7 +113,8 @@ string c8 = "تحرير النص";
 string c9 = "قائمة بالأخطاء البرمجية";
 // Shown in a yes/no prompt, so the wording must stay a question.
 string c10 = "قبل تنفيذ هذه العملية يجب إنشاء مشروع. هل ترغب في إنشائه الآن؟?";
-string c11 = "تنبيه";
+// The trailing space separates this text from the name appended after it.
+string c11 = "إنشاء ";
 string c12 = "هل ترغب في إنشاء مشروع جديد وإضافة هذا الملف إليه??";
 // The trailing space is kept because the project name is appended after this text.
 string c13 = "هل ترغب في إضافة الملف الجديد إلى مشروع ";
