@@ -22,13 +22,16 @@ public class MailTests
         servers.Clear();
     }
 
-    /// <summary>An account folder with its four boxes and the setting.ini that setting writes.</summary>
+    /// <summary>
+    /// An account folder with its four boxes and a setting.ini like the one setting writes, but
+    /// without its comment, so the first element follows the root directly.
+    /// </summary>
     private static void Account(int number, string name, string address, string password = "secret")
     {
         string folder = "بيانات/" + number;
         foreach (string box in new[] { "الوارد", "الصادر", "الحافظ", "المهملات" })
             Directory.CreateDirectory(folder + "/" + box);
-        File.WriteAllText(folder + "/setting.ini", "<configrationFile>\n<!--mbLang (2.0) arabic programming language-->\n<اسمي>" + name + "</اسمي>\n<مستخدمي>" + address
+        File.WriteAllText(folder + "/setting.ini", "<configrationFile><اسمي>" + name + "</اسمي>\n<مستخدمي>" + address
             + "</مستخدمي>\n<بريدي>" + address + "</بريدي>\n<مروري>" + password + "</مروري>\n<خادمي>127.0.0.1</خادمي>\n<صادري>2525</صادري>\n"
             + "<إستقبال1>127.0.0.1</إستقبال1>\n<إستقبال2>1110</إستقبال2>\n<أماني1>معطل</أماني1>\n<أماني2>معطل</أماني2>\n</configrationFile>\n");
     }
@@ -80,6 +83,20 @@ public class MailTests
         return Ui.Run(() => Ui.Key(main, "قائمة1_KeyDown", Keys.Return), onDialog, answer);
     }
 
+    /// <summary>Picks these files, made in the current folder, in Mono's open file dialog.</summary>
+    private static Action<Form> Pick(params string[] files)
+    {
+        return dialog =>
+        {
+            foreach (string file in files)
+                File.WriteAllText(file, file);
+            var controls = dialog.Controls.Cast<Control>().ToList();
+            controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown && box.GetType() == typeof(ComboBox)).Text
+                = string.Join(" ", files.Select(file => "\"" + Path.GetFullPath(file) + "\""));
+            controls.OfType<Button>().Single(button => button.Text == "Open").PerformClick();
+        };
+    }
+
     private static void Type(Form form, string box, string text)
     {
         Ui.Get<Control>(form, box).Text = text;
@@ -103,13 +120,15 @@ public class MailTests
     }
 
     [Fact]
-    public void Start_with_an_account_shows_its_name_and_box_counts()
+    public void Start_with_an_account_from_another_folder_shows_its_name_and_box_counts()
     {
-        Ui.NewFolder();
+        string folder = Ui.NewFolder();
         Account(1, "أحمد", "user@example.test");
         Stored("الوارد", "1", "أ");
         Stored("الوارد", "2", "ب");
         Stored("المهملات", "3", "ج");
+        Ui.CommandLine(folder + "/mail.exe");
+        Environment.CurrentDirectory = Path.GetTempPath();
         var main = Start(out var messages);
         Assert.Empty(messages);
         Assert.Equal(new[] { "أحمد", "صندوق الوارد 2", "صندوق الصادر 0", "صندوق الحفظ 0", "صندوق المهملات 1" },
@@ -149,6 +168,14 @@ public class MailTests
         foreach (string value in new[] { "<اسمي>سارة<", "<مستخدمي>sara@example.test<", "<خادمي>smtp.gmail.com<", "<إستقبال1>pop.gmail.com<", "<إستقبال2>995<", "<أماني2>مفعل<" })
             Assert.Contains(value, second);
         Assert.Equal("أحمد", List(main).Items[0]);
+        Directory.Delete("بيانات/1", true);
+        Ui.Run(() => Ui.Call(main, "إعداد1_Click"), form =>
+        {
+            Type(form, "اسم2", "محمود");
+            Ui.Call(form, "زر1_Click");
+        });
+        Assert.Contains("<اسمي>محمود<", File.ReadAllText("بيانات/1/setting.ini"));
+        Assert.Contains("<اسمي>سارة<", File.ReadAllText("بيانات/2/setting.ini"));
     }
 
     [Fact]
@@ -226,6 +253,11 @@ public class MailTests
         Assert.Contains("نص الرسالة بالعربية", lines);
         Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.ChangeExtension(file, null) + "/1/ملف.txt"));
         Assert.Equal("صندوق الوارد 1", List(main).Items[3]);
+        servers.Clear();
+        servers.Deliver(Message("ثانية", "نص", "آخر.txt"));
+        Press(main, 1);
+        string second = Directory.GetFiles("بيانات/1/الوارد", "*.م").Single(name => name != file);
+        Assert.EndsWith("0آخر.txt", File.ReadAllLines(second)[2]);
     }
 
     [Fact]
@@ -255,6 +287,10 @@ public class MailTests
             Ui.Key(form, "خيارات1_KeyDown", Keys.Delete);
             Assert.Empty(attachments.Items);
             Assert.False(attachments.Visible);
+            Ui.Run(() => Ui.Call(form, "زر3_Click"));
+            Assert.Empty(attachments.Items);
+            Ui.Run(() => Ui.Call(form, "زر3_Click"), Pick("أ.txt", "ب.txt"));
+            Assert.Equal(2, attachments.Items.Count);
             Type(form, "جهة2", "not an address");
             Type(form, "عنوان2", "سلام");
             Type(form, "نص2", "نص مرسل");
@@ -271,14 +307,14 @@ public class MailTests
         Assert.Equal("user@example.test", sent.From.Mailboxes.Single().Address);
         Assert.Equal("سلام", sent.Subject);
         Assert.Contains("نص مرسل", sent.TextBody);
-        Assert.Empty(sent.Attachments);
+        Assert.Equal(new[] { "أ.txt", "ب.txt" }, sent.Attachments.Select(part => part.ContentDisposition.FileName));
         string copy = File.ReadAllText(Directory.GetFiles("بيانات/1/الصادر").Single());
         Assert.Equal("العنوان: سلام\r\nجهة الإتصال: friend@example.test\r\n \r\nنص مرسل", copy);
         Assert.Equal("صندوق الصادر 1", List(main).Items[4]);
     }
 
     [Fact]
-    public void Browse_moves_a_message_to_the_trash_deletes_one_for_good_and_an_empty_box_closes()
+    public void Browse_moves_a_message_to_the_trash_unless_it_holds_the_name_deletes_for_good_there_or_by_shift_d_and_an_empty_box_closes()
     {
         Ui.NewFolder();
         Account(1, "أحمد", "user@example.test");
@@ -305,6 +341,21 @@ public class MailTests
         Assert.Empty(opened);
         Assert.True(List(main).Focused);
         Assert.Equal("صندوق المهملات 1", List(main).Items[6]);
+        Stored("الوارد", "1", "ثالث");
+        List<string> refused = null;
+        Press(main, 3, form =>
+        {
+            refused = Ui.Run(() => Ui.Key(form, "رسائلي_KeyDown", Keys.Delete), answer: DialogResult.Yes);
+            form.Close();
+        });
+        Assert.Equal(2, refused.Count);
+        Assert.True(File.Exists("بيانات/1/الوارد/1.م"));
+        Press(main, 6, form =>
+        {
+            Ui.Run(() => Ui.Key(form, "رسائلي_KeyDown", Keys.Delete), answer: DialogResult.Yes);
+            form.Close();
+        });
+        Assert.Empty(Directory.GetFileSystemEntries("بيانات/1/المهملات"));
     }
 
     /// <summary>Enter on the first message of the inbox; the message window goes to onMessage.</summary>
@@ -349,7 +400,7 @@ public class MailTests
         string target = Directory.CreateDirectory("هدف").FullName;
         File.WriteAllText(target + "/ملف.txt", "قديم");
         var main = Start(out _);
-        bool shown = false;
+        bool shown = false, empty = false;
         string[] listed = null;
         List<string> refused = null, saved = null;
         Read(main, message =>
@@ -363,12 +414,19 @@ public class MailTests
                 File.Delete(target + "/ملف.txt");
                 saved = Ui.Run(() => Ui.Call(attachments, "زر2_Click"));
             });
+            File.Delete("بيانات/1/الوارد/1/1/ملف.txt");
+            Ui.Run(() => Ui.Call(message, "مرفق1_Click"), attachments =>
+            {
+                empty = Ui.Get<ComboBox>(attachments, "مرفق").Items.Count == 0;
+                attachments.Close();
+            });
         });
         Assert.True(shown);
         Assert.Equal(new[] { "ملف.txt" }, listed);
         Assert.Single(refused);
         Assert.Empty(saved);
         Assert.Equal("مرفق", File.ReadAllText(target + "/ملف.txt"));
+        Assert.True(empty);
     }
 
     [Fact]

@@ -117,7 +117,9 @@ namespace mail
                     {
                         while (reader.Read())
                         {
-                            flag = reader.IsStartElement();
+                            // The root is passed over: ReadString on it would stop at its first child,
+                            // and the next Read would step past that child.
+                            flag = reader.IsStartElement() && reader.Depth > 0;
                             if (flag)
                             {
                                 xml_items.Add(reader.Name.ToString(), reader.ReadString());
@@ -134,8 +136,9 @@ namespace mail
                         this.SpeakText("السلام عليكم" + xml_items[اسمي]);
                         Thread.Sleep(0x3e8);
                     }
-                    // These box paths are relative to the current directory, while the setting.ini
-                    // checks use مجلدي. GetFiles throws if a box folder is missing.
+                    // These box paths are relative to the current directory, which mail_Load sets to
+                    // مجلدي, where the setting.ini checks look. GetFiles throws if a box folder is
+                    // missing.
                     ملفاتالوارد = Directory.GetFiles(".\\بيانات\\" + رقمالحساب + @"\الوارد", "*", SearchOption.TopDirectoryOnly);
                     // RemoveAt then Insert at the same index replaces the label without
                     // reordering. With 4 files the label is "صندوق الوارد 4".
@@ -351,6 +354,8 @@ namespace mail
             الرقم = 0;
             الإعداد = "جديد";
             مجلدي = Application.StartupPath;
+            // The relative paths of every window name the data beside the program.
+            Directory.SetCurrentDirectory(مجلدي);
             string[] commandLineArgs = Environment.GetCommandLineArgs();
             this.مسارمتعدد = Environment.GetCommandLineArgs();
             // Starts at 1 to skip the executable path. Only the last argument is kept.

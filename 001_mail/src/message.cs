@@ -73,13 +73,12 @@ namespace mail
                         Array.Resize<string>(ref سمي2, سمي2.Length + 1);
                         سمي2[سمي2.Length - 1] = Path.GetFileName(اسمي1);
                     }
-                    // Any non-zero index moves the selection to the last item. For example,
-                    // deleting index 2 of 5 messages leaves 4 and selects index 3; index 0 stays
-                    // on the first item.
+                    // The selection stays at the same index, on the last item when that is past the
+                    // end. For example, deleting index 2 of 5 messages leaves 4 and selects index 2.
                     flag = رقمالرسالة != 0;
                     if (flag)
                     {
-                        رقمالرسالة = this.رسائلي.Items.Count - 1;
+                        رقمالرسالة = Math.Min(رقمالرسالة, this.رسائلي.Items.Count - 1);
                     }
                     flag = رقمالرسالة > (this.رسائلي.Items.Count - 1);
                     if (flag)
@@ -116,9 +115,8 @@ namespace mail
             flag = e.KeyCode == Keys.Delete;
             if (flag)
             {
-                // Any value other than "المهملات" moves the message to trash instead of deleting
-                // it.
-                صندوقي = "آخر";
+                // In المهملات itself the message is deleted; any other box moves it to trash.
+                صندوقي = mail.اسمالصندوق;
                 this.حذفالرسائل();
             }
             flag = (e.KeyCode == Keys.D) && e.Shift;
@@ -131,8 +129,8 @@ namespace mail
 
         /// <summary>
         /// A message is a file plus an optional folder with the same base name beside it, e.g.
-        /// الوارد\5.txt and الوارد\5. Both are deleted or both are moved. File.Move throws
-        /// IOException if trash already has that name, and nothing here catches it.
+        /// الوارد\5.txt and الوارد\5. Both are deleted or both are moved. A move onto a name that
+        /// trash already holds only shows its error.
         /// </summary>
         public void حذفالرسائل()
         {
@@ -142,37 +140,44 @@ namespace mail
             {
                 return;
             }
-            رقمالرسالة = this.رسائلي.SelectedIndex;
-            ر1 = أسماء[رقمالرسالة].ToString();
-            flag = File.Exists(ر1);
-            if (flag)
+            try
             {
-                flag = صندوقي == "المهملات";
+                رقمالرسالة = this.رسائلي.SelectedIndex;
+                ر1 = أسماء[رقمالرسالة].ToString();
+                flag = File.Exists(ر1);
                 if (flag)
                 {
-                    File.Delete(ر1);
+                    flag = صندوقي == "المهملات";
+                    if (flag)
+                    {
+                        File.Delete(ر1);
+                    }
+                    else
+                    {
+                        ر2 = Path.GetFileName(ر1);
+                        File.Move(ر1, ".\\بيانات\\" + mail.رقمالحساب + @"\المهملات\" + ر2);
+                    }
                 }
-                else
+                ف1 = Path.GetDirectoryName(ر1);
+                ف2 = Path.GetFileNameWithoutExtension(ر1);
+                ف3 = ف1 + @"\" + ف2;
+                flag = Directory.Exists(ف3);
+                if (flag)
                 {
-                    ر2 = Path.GetFileName(ر1);
-                    File.Move(ر1, ".\\بيانات\\" + mail.رقمالحساب + @"\المهملات\" + ر2);
+                    flag = صندوقي == "المهملات";
+                    if (flag)
+                    {
+                        DeleteDirectory(ف3);
+                    }
+                    else
+                    {
+                        Directory.Move(ف3, ".\\بيانات\\" + mail.رقمالحساب + @"\المهملات\" + ف2);
+                    }
                 }
             }
-            ف1 = Path.GetDirectoryName(ر1);
-            ف2 = Path.GetFileNameWithoutExtension(ر1);
-            ف3 = ف1 + @"\" + ف2;
-            flag = Directory.Exists(ف3);
-            if (flag)
+            catch (Exception exception)
             {
-                flag = صندوقي == "المهملات";
-                if (flag)
-                {
-                    DeleteDirectory(ف3);
-                }
-                else
-                {
-                    Directory.Move(ف3, ".\\بيانات\\" + mail.رقمالحساب + @"\المهملات\" + ف2);
-                }
+                MessageBox.Show(exception.Message);
             }
             this.التعرفعلىنوعالصندوق();
         }

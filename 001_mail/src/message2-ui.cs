@@ -104,12 +104,13 @@ namespace mail
             }
 
         /// <summary>
-        /// The attachments window is modal and owned by this one.
+        /// The attachments window is modal and owned by this one, and is disposed once it closes.
         /// </summary>
         private void مرفق1_Click(object sender, EventArgs e)
             {
             message3 message3 = new message3();
             message3.ShowDialog(this);
+            message3.Dispose();
             }
         /// <summary>
         /// The message's first line holds its subject and its second line the other side's

@@ -15,10 +15,12 @@ namespace mail
         /// <summary>
         /// Marks the open message as read by removing the unread marker from its stored file. Any
         /// read or write error only shows its message; the attachments item is still shown or
-        /// hidden below.
+        /// hidden below. The fields start empty, so a file that cannot be read shows nothing of the
+        /// message opened before it.
         /// </summary>
         public void البدأ()
             {
+            محتوى1 = محتوى3 = اسممرفق = "";
             try
                 {
                 محتوى1 = System.IO.File.ReadAllText(mail.مجلدي + "\\" + @"بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + message.اسمملفي);
@@ -33,8 +35,8 @@ namespace mail
                 {
                 MessageBox.Show(p.Message);
                 }
-            // Directory.Exists returns false for null, so the attachments item stays hidden if the
-            // path was never set.
+            // Directory.Exists returns false for an empty path, so the attachments item stays
+            // hidden if the path was not set.
             if (!System.IO.Directory.Exists(اسممرفق))
                 {
                 مرفق1.Visible = false;

@@ -83,8 +83,9 @@ public static string[] ملف1 = new string[0];
                 اسم3 = Path.GetFileName(اسم3);
                 مرفق.Items.Add(اسم3);
             }
-            // Assumes at least one file was found.
-            مرفق.SelectedIndex = 0;
+            // An empty folder leaves nothing to select.
+            if (مرفق.Items.Count > 0)
+                مرفق.SelectedIndex = 0;
             مرفق.Focus();
             this.KeyPreview = true;
         }

@@ -89,7 +89,7 @@ namespace mail
 					XmlReader reader = XmlReader.Create(setting_file_name);
 					try {
 						while (reader.Read()) {
-							if (reader.IsStartElement()) {
+							if (reader.IsStartElement() && reader.Depth > 0) {
 								xml_items.Add(reader.Name.ToString(), reader.ReadString());
 							}
 						}

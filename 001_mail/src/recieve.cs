@@ -42,15 +42,15 @@ namespace mail
             علم = "";
             try
                 {
-                // This is a relative path, resolved against the working directory, while messages
-                // are written under mail.مجلدي.
+                // This is a relative path, resolved against the working directory, which mail_Load
+                // sets to mail.مجلدي, where messages are written.
                 setting_file_name = ".\\بيانات\\" + mail.رقمالحساب + "\\" + "setting.ini";
                 xml_items.Clear();
                 using (XmlReader readerxml = XmlReader.Create(setting_file_name))
                     {
                     while (readerxml.Read())
                         {
-                        if (readerxml.IsStartElement())
+                        if (readerxml.IsStartElement() && readerxml.Depth > 0)
                             {
                             // Add throws on a repeated element name, and a missing key throws
                             // below. Either ends the whole fetch in the catch.
@@ -75,7 +75,8 @@ namespace mail
                 var response = pop.Connect();
                 if (!response) 
                     {
-                    MessageBox.Show("لم يتم الإتصال بالخادم بسبب خطأ ما في اسم المستخدم أو كلمة المرور أو لا يوجد أذن من الخادم لإستقبال الرسائل من برامج البريد المختلفة");
+                    // The catch below shows it, and nothing is fetched.
+                    throw new Exception("لم يتم الإتصال بالخادم بسبب خطأ ما في اسم المستخدم أو كلمة المرور أو لا يوجد أذن من الخادم لإستقبال الرسائل من برامج البريد المختلفة");
                     }
                 TKMP.Net.IMailData[] maildata = pop.GetMailList();
                 // This local عدد1 hides the static field of the same name.
@@ -95,12 +96,9 @@ namespace mail
                     اسم1 = dt.ToString("yyyyMMddHHmmssfff" + i);
                     
                     
-                    // The flag and the file list are reset only for a message with no files.
-                    if (message1.FileCount ==0)
-                        {
-                        علم = "" ;
-                        ملفاتي = "";
-                        }
+                    // The flag and the file list start empty for each message.
+                    علم = "" ;
+                    ملفاتي = "";
 
                     // Each attachment goes into its own numbered subfolder. رقمملف is not reset
                     // per message, so numbering continues across the whole fetch.
@@ -128,8 +126,9 @@ namespace mail
                         }
                     if (مجلدملفات != "")
                         مجلدملفات = "\r\n" +مجلدملفات + "\r\n";
-                    // When a header is missing, the value from the previous message stays, because
-                    // these fields are static.
+                    // These fields are static, so they start empty for each message: a missing
+                    // header leaves its value empty.
+                    عنواني1 = مرسل1 = زمن1 = "";
                     foreach (HeaderString hs in message1.HeaderCollection)
                         {
                         if (hs.Name == "From")

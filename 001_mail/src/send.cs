@@ -73,7 +73,7 @@ namespace mail
                     {
                     while (readerxml.Read())
                         {
-                        if (readerxml.IsStartElement())
+                        if (readerxml.IsStartElement() && readerxml.Depth > 0)
                             {
                             xml_items.Add(readerxml.Name.ToString(), readerxml.ReadString());
                             }
@@ -146,20 +146,18 @@ namespace mail
             openFileDialog1.Title = " قم   باختيار   الملفات   المرفقة";
             openFileDialog1.Filter = "";
             openFileDialog1.RestoreDirectory = true;
+            // On cancel nothing is added; every selected file is.
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                if (openFileDialog1.FileName.Length > 9)
+                if (openFileDialog1.FileName.Length > 0)
                     {
                     مسارالملف = openFileDialog1.FileNames[0].ToString();
                     مسارمتعدد = openFileDialog1.FileNames;
+                    خيارات1.Visible = true;
+                    خيارات1.Items.AddRange(مسارمتعدد);
                     }
                 }
-            else
-                {
-                openFileDialog1.Dispose();
-                }
-            خيارات1.Visible = true;
-            خيارات1.Items.Add(مسارالملف);
+            openFileDialog1.Dispose();
             خيارات1.Focus();
             }
         /// <summary>

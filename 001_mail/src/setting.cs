@@ -439,6 +439,9 @@ namespace mail
             الحسابات1 ++;
             
             if(mail.الإعداد == "جديد") {
+                // With a gap in the numbering, count + 1 names a folder that is there: the
+                // first free number below it is taken.
+                while(Directory.Exists(".\\بيانات\\" + الحسابات1)) الحسابات1 --;
                 if(!Directory.Exists(".\\بيانات\\" + الحسابات1)) {
                     DirectoryInfo di = Directory.CreateDirectory(".\\بيانات\\" + الحسابات1);
                     اسممجلدي = ".\\بيانات\\" + الحسابات1;
@@ -596,7 +599,7 @@ namespace mail
 					XmlReader reader = XmlReader.Create(setting_file_name);
 					try {
 						while (reader.Read()) {
-							if (reader.IsStartElement()) {
+							if (reader.IsStartElement() && reader.Depth > 0) {
 								xml_items.Add(reader.Name.ToString(), reader.ReadString());
 							}
 						}
