@@ -89,25 +89,22 @@ namespace mail
         public void البدأ()
         {
             // For account 2 this is <startup>\بيانات\2\setting.ini.
-            bool flag = !File.Exists(مجلدي + @"\بيانات\" + رقمالحساب + @"\setting.ini");
-            if (flag)
+            if (!File.Exists(مجلدي + @"\بيانات\" + رقمالحساب + @"\setting.ini"))
             {
                 علم = "لا";
                 MessageBox.Show("لم يتم إعداد أي بيانات حتى الآن");
-                flag = this.IsRunning();
-                if (flag)
+                if (this.IsRunning())
                 {
                     // 1000 ms pauses so the greeting is not cut off by other speech.
-                    Thread.Sleep(0x3e8);
+                    Thread.Sleep(1000);
                     this.SpeakText("السلام عليكم");
-                    Thread.Sleep(0x3e8);
+                    Thread.Sleep(1000);
                 }
             }
             else
             {
                 علم = "نعم";
-                flag = File.Exists(مجلدي + @"\بيانات\" + رقمالحساب + @"\setting.ini");
-                if (flag)
+                if (File.Exists(مجلدي + @"\بيانات\" + رقمالحساب + @"\setting.ini"))
                 {
                     setting_file_name = مجلدي + @"\بيانات\" + رقمالحساب + @"\setting.ini";
                     // Cleared first because Add throws on a key that is already present. A file
@@ -119,22 +116,20 @@ namespace mail
                         {
                             // The root is passed over: ReadString on it would stop at its first child,
                             // and the next Read would step past that child.
-                            flag = reader.IsStartElement() && reader.Depth > 0;
-                            if (flag)
+                            if (reader.IsStartElement() && reader.Depth > 0)
                             {
-                                xml_items.Add(reader.Name.ToString(), reader.ReadString());
+                                xml_items.Add(reader.Name, reader.ReadString());
                             }
                         }
                     }
                     this.قائمة1.Items.RemoveAt(0);
                     // Throws KeyNotFoundException if the file has no اسمي element.
                     this.قائمة1.Items.Insert(0, xml_items[اسمي]);
-                    flag = this.IsRunning();
-                    if (flag)
+                    if (this.IsRunning())
                     {
-                        Thread.Sleep(0x3e8);
+                        Thread.Sleep(1000);
                         this.SpeakText("السلام عليكم" + xml_items[اسمي]);
-                        Thread.Sleep(0x3e8);
+                        Thread.Sleep(1000);
                     }
                     // These box paths are relative to the current directory, which mail_Load sets to
                     // مجلدي, where the setting.ini checks look. GetFiles throws if a box folder is
@@ -163,13 +158,11 @@ namespace mail
         /// </summary>
         private void قائمة1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool flag = this.قائمة1.SelectedIndex == 0;
-            if (flag)
+            if (this.قائمة1.SelectedIndex == 0)
             {
                 Console.Beep();
             }
-            flag = this.قائمة1.SelectedIndex == (this.قائمة1.Items.Count - 1);
-            if (flag)
+            if (this.قائمة1.SelectedIndex == (this.قائمة1.Items.Count - 1))
             {
                 Console.Beep();
             }
@@ -177,73 +170,60 @@ namespace mail
 
         private void قائمة1_KeyDown(object sender, KeyEventArgs e)
         {
-            myAccount ccount;
-            message message;
             // Enter or Right Arrow activates the selected item.
-            bool flag = (e.KeyCode == Keys.Return) || (e.KeyCode == Keys.Right);
-            if (flag)
+            if ((e.KeyCode == Keys.Return) || (e.KeyCode == Keys.Right))
             {
                 الرقم = this.قائمة1.SelectedIndex;
                 // Exit (index 7) must work even when no account is set up.
-                flag = this.قائمة1.SelectedIndex == 7;
-                if (!flag)
+                if (this.قائمة1.SelectedIndex != 7)
                 {
-                    flag = علم == "لا";
-                    if (flag)
+                    if (علم == "لا")
                     {
                         Console.Beep();
                         return;
                     }
                 }
-                flag = this.قائمة1.SelectedIndex == 0;
-                if (flag)
+                if (this.قائمة1.SelectedIndex == 0)
                 {
-                    ccount = new myAccount();
-                    ccount.ShowDialog(this);
+                    myAccount account = new myAccount();
+                    account.ShowDialog(this);
                 }
-                flag = this.قائمة1.SelectedIndex == 1;
-                if (flag)
+                if (this.قائمة1.SelectedIndex == 1)
                 {
                     اسمالصندوق = "الوارد";
                     recieve recieve = new recieve();
                     recieve.ShowDialog(this);
                 }
-                flag = this.قائمة1.SelectedIndex == 2;
-                if (flag)
+                if (this.قائمة1.SelectedIndex == 2)
                 {
                     send send = new send();
                     send.ShowDialog(this);
                 }
-                flag = this.قائمة1.SelectedIndex == 3;
-                if (flag)
+                if (this.قائمة1.SelectedIndex == 3)
                 {
                     اسمالصندوق = "الوارد";
-                    message message2 = new message();
-                    message2.ShowDialog(this);
-                }
-                flag = this.قائمة1.SelectedIndex == 4;
-                if (flag)
-                {
-                    اسمالصندوق = "الصادر";
-                    message message3 = new message();
-                    message3.ShowDialog(this);
-                }
-                flag = this.قائمة1.SelectedIndex == 5;
-                if (flag)
-                {
-                    اسمالصندوق = "الحافظ";
-                    message message4 = new message();
-                    message4.ShowDialog(this);
-                }
-                flag = this.قائمة1.SelectedIndex == 6;
-                if (flag)
-                {
-                    اسمالصندوق = "المهملات";
-                    message = new message();
+                    message message = new message();
                     message.ShowDialog(this);
                 }
-                flag = this.قائمة1.SelectedIndex == 7;
-                if (flag)
+                if (this.قائمة1.SelectedIndex == 4)
+                {
+                    اسمالصندوق = "الصادر";
+                    message message = new message();
+                    message.ShowDialog(this);
+                }
+                if (this.قائمة1.SelectedIndex == 5)
+                {
+                    اسمالصندوق = "الحافظ";
+                    message message = new message();
+                    message.ShowDialog(this);
+                }
+                if (this.قائمة1.SelectedIndex == 6)
+                {
+                    اسمالصندوق = "المهملات";
+                    message message = new message();
+                    message.ShowDialog(this);
+                }
+                if (this.قائمة1.SelectedIndex == 7)
                 {
                     base.Close();
                     base.Dispose();
@@ -264,21 +244,19 @@ namespace mail
         /// </summary>
         private void lang_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool flag = this.IsRunning();
-            if (flag)
+            if (this.IsRunning())
             {
                 this.SpeakText("  اللقاء");
-                Thread.Sleep(0x3e8);
+                Thread.Sleep(1000);
             }
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             // The resource name depends on Application.ProductName matching the resource's
             // namespace prefix.
-            Stream stateInfo = executingAssembly.GetManifestResourceStream(Application.ProductName + ".end.wav");
-            SoundPlayer player = new SoundPlayer(stateInfo);
+            Stream endStream = executingAssembly.GetManifestResourceStream(Application.ProductName + ".end.wav");
+            SoundPlayer player = new SoundPlayer(endStream);
             player.Play();
-            Thread.Sleep(0x3e8);
-            flag = Directory.Exists(مجلدي + @"\بيانات");
-            if (flag)
+            Thread.Sleep(1000);
+            if (Directory.Exists(مجلدي + @"\بيانات"))
             {
                 File.WriteAllText(مجلدي + @"\بيانات\setting.ini", رقمالحساب.ToString());
             }
@@ -303,19 +281,15 @@ namespace mail
         private void حذف1_Click(object sender, EventArgs e)
         {
             DialogResult result = MessageBox.Show("عند حذف هذا الحساب فلن تستطيع إسترجاع جميع البيانات الخاصة به. هل أنت متأكد من حذف هذا الحساب", "تحذير", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-            bool flag = result == DialogResult.Yes;
-            if (!flag)
+            if (result != DialogResult.Yes)
             {
                 return;
             }
             try
             {
-                // Path normalization collapses the doubled backslash in this verbatim literal, so
-                // it names بيانات\<n>.
-                DeleteDirectory(@".\بيانات\\" + رقمالحساب);
+                DeleteDirectory(@".\بيانات\" + رقمالحساب);
                 عدد2 = Directory.GetDirectories("بيانات", "*", SearchOption.TopDirectoryOnly);
-                flag = عدد2.Length == 0;
-                if (flag)
+                if (عدد2.Length == 0)
                 {
                     this.قائمة1.Items.RemoveAt(0);
                     this.قائمة1.Items.Insert(0, "حساب");
@@ -328,10 +302,9 @@ namespace mail
                     for (int i = 0; i <= (عدد2.Length - 1); i++)
                     {
                         ح2 = i + 1;
-                        flag = Directory.Exists(@".\بيانات\\" + ح2);
-                        if (!flag)
+                        if (!Directory.Exists(@".\بيانات\" + ح2))
                         {
-                            Directory.Move(@".\بيانات\\" + (i + 2), @".\بيانات\" + ح2);
+                            Directory.Move(@".\بيانات\" + (i + 2), @".\بيانات\" + ح2);
                         }
                     }
                 }
@@ -359,63 +332,50 @@ namespace mail
             string[] commandLineArgs = Environment.GetCommandLineArgs();
             this.مسارمتعدد = Environment.GetCommandLineArgs();
             // Starts at 1 to skip the executable path. Only the last argument is kept.
-            int i = 1;
-            bool flag;
-            while (true)
+            for (int i = 1; i < commandLineArgs.Length; i++)
             {
-                flag = i < commandLineArgs.Length;
-                if (!flag)
-                {
-                    // The last argument is read by now, so a start with a file opens send below.
-                    flag = File.Exists(مجلدي + @"\بيانات\setting.ini");
-                    if (flag)
-                    {
-                        ب1 = File.ReadAllText(مجلدي + @"\بيانات\setting.ini");
-                        // int.Parse throws FormatException if the file does not hold just a number, and
-                        // nothing in Load catches it.
-                        رقمالحساب = int.Parse(ب1);
-                        flag = this.قراءةمسار == "";
-                        if (flag)
-                        {
-                            recieve recieve = new recieve();
-                            recieve.ShowDialog(this);
-                        }
-                        else
-                        {
-                            send send = new send();
-                            send.ShowDialog(this);
-                        }
-                    }
-                    Assembly executingAssembly = Assembly.GetExecutingAssembly();
-                    Stream startStream = executingAssembly.GetManifestResourceStream(Application.ProductName + ".start.wav");
-                    SoundPlayer startPlayer = new SoundPlayer(startStream);
-                    startPlayer.Play();
-                    // The order here fixes the indexes 1 to 7 used by the key handler and by
-                    // البدأ.
-                    قائمةأساسية = new string[] { "إستقبال", "إنشاء رسالة جديدة", "صندوق الوارد", "صندوق الصادر", "صندوق الحفظ", "صندوق المهملات", "الخروج من البرنامج" };
-                    this.شريط1.Text = "إختيار الصناديق";
-                    this.قائمة1.SelectionMode = SelectionMode.MultiExtended;
-                    this.قائمة1.Items.Add("حساب");
-                    this.قائمة1.Items.AddRange(قائمةأساسية);
-                    this.قائمة1.SelectedIndex = 0;
-                    this.البدأ();
-                    base.KeyPreview = true;
-                    return;
-                }
-                this.قراءةمسار = commandLineArgs[i].ToString();
-                i++;
+                this.قراءةمسار = commandLineArgs[i];
             }
+            if (File.Exists(مجلدي + @"\بيانات\setting.ini"))
+            {
+                ب1 = File.ReadAllText(مجلدي + @"\بيانات\setting.ini");
+                // int.Parse throws FormatException if the file does not hold just a number, and
+                // nothing in Load catches it.
+                رقمالحساب = int.Parse(ب1);
+                if (this.قراءةمسار == "")
+                {
+                    recieve recieve = new recieve();
+                    recieve.ShowDialog(this);
+                }
+                else
+                {
+                    send send = new send();
+                    send.ShowDialog(this);
+                }
+            }
+            Assembly executingAssembly = Assembly.GetExecutingAssembly();
+            Stream startStream = executingAssembly.GetManifestResourceStream(Application.ProductName + ".start.wav");
+            SoundPlayer startPlayer = new SoundPlayer(startStream);
+            startPlayer.Play();
+            // The order here fixes the indexes 1 to 7 used by the key handler and by
+            // البدأ.
+            قائمةأساسية = new string[] { "إستقبال", "إنشاء رسالة جديدة", "صندوق الوارد", "صندوق الصادر", "صندوق الحفظ", "صندوق المهملات", "الخروج من البرنامج" };
+            this.شريط1.Text = "إختيار الصناديق";
+            this.قائمة1.SelectionMode = SelectionMode.MultiExtended;
+            this.قائمة1.Items.Add("حساب");
+            this.قائمة1.Items.AddRange(قائمةأساسية);
+            this.قائمة1.SelectedIndex = 0;
+            this.البدأ();
+            base.KeyPreview = true;
         }
 
         public static bool Is64bit()
         {
             // This checks the bitness of the process, not of Windows. Any pointer size other than
             // 8 or 4 throws.
-            bool flag = IntPtr.Size == 8;
-            if (!flag)
+            if (IntPtr.Size != 8)
             {
-                flag = IntPtr.Size == 4;
-                if (!flag)
+                if (IntPtr.Size != 4)
                 {
                     throw new Exception("unsupported system");
                 }
@@ -426,8 +386,7 @@ namespace mail
 
         public bool IsRunning()
         {
-            bool flag = Is64bit();
-            if (flag)
+            if (Is64bit())
             {
                 // The controller returns 0 on success, so true means NVDA is running.
                 return (nvdaController64_testIfRunning() == 0);
@@ -437,8 +396,7 @@ namespace mail
 
         public bool SpeakText(string text)
         {
-            bool flag = Is64bit();
-            if (flag)
+            if (Is64bit())
             {
                 return (nvdaController64_speakText(text) == 0);
             }
@@ -447,8 +405,7 @@ namespace mail
 
         public bool CancelSpeech()
         {
-            bool flag = Is64bit();
-            if (flag)
+            if (Is64bit())
             {
                 return (nvdaController64_cancelSpeech() == 0);
             }
@@ -474,23 +431,21 @@ namespace mail
 
         public static void RemoveReadonlyAttribute(DirectoryInfo dirInfo)
         {
-            bool flag = (dirInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly;
-            if (flag)
+            if ((dirInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
             {
                 // Setting Normal also drops other attributes such as Hidden, not just ReadOnly.
                 dirInfo.Attributes = FileAttributes.Normal;
             }
-            foreach (FileInfo info in dirInfo.GetFiles())
+            foreach (FileInfo fileInfo in dirInfo.GetFiles())
             {
-                flag = (info.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly;
-                if (flag)
+                if ((fileInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                 {
-                    info.Attributes = FileAttributes.Normal;
+                    fileInfo.Attributes = FileAttributes.Normal;
                 }
             }
-            foreach (DirectoryInfo info2 in dirInfo.GetDirectories())
+            foreach (DirectoryInfo subDirInfo in dirInfo.GetDirectories())
             {
-                RemoveReadonlyAttribute(info2);
+                RemoveReadonlyAttribute(subDirInfo);
             }
         }
 

@@ -53,8 +53,7 @@ namespace mail
                 this.رسائلي.Items.Clear();
                 مسارالرسائل = @".\بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق;
                 كافةالرسائل = Directory.GetFiles(مسارالرسائل, "*", SearchOption.TopDirectoryOnly);
-                bool flag = كافةالرسائل.Length == 0;
-                if (flag)
+                if (كافةالرسائل.Length == 0)
                 {
                     Console.Beep();
                     base.Close();
@@ -63,25 +62,19 @@ namespace mail
                 {
                     for (int i = 0; i <= (كافةالرسائل.Length - 1); i++)
                     {
-                        أسماء1 = كافةالرسائل[i].ToString();
+                        أسماء1 = كافةالرسائل[i];
                         أسماء.Add(أسماء1);
-                        ملفي = File.ReadAllLines(كافةالرسائل[i].ToString());
-                        عنواني1 = ملفي[0].ToString();
-                        جهتي1 = ملفي[1].ToString();
+                        ملفي = File.ReadAllLines(كافةالرسائل[i]);
+                        عنواني1 = ملفي[0];
+                        جهتي1 = ملفي[1];
                         this.رسائلي.Items.Add(عنواني1 + " " + جهتي1);
-                        اسمي1 = كافةالرسائل[i].ToString();
-                        Array.Resize<string>(ref سمي2, سمي2.Length + 1);
+                        اسمي1 = كافةالرسائل[i];
+                        Array.Resize(ref سمي2, سمي2.Length + 1);
                         سمي2[سمي2.Length - 1] = Path.GetFileName(اسمي1);
                     }
                     // The selection stays at the same index, on the last item when that is past the
                     // end. For example, deleting index 2 of 5 messages leaves 4 and selects index 2.
-                    flag = رقمالرسالة != 0;
-                    if (flag)
-                    {
-                        رقمالرسالة = Math.Min(رقمالرسالة, this.رسائلي.Items.Count - 1);
-                    }
-                    flag = رقمالرسالة > (this.رسائلي.Items.Count - 1);
-                    if (flag)
+                    if (رقمالرسالة > (this.رسائلي.Items.Count - 1))
                     {
                         رقمالرسالة = this.رسائلي.Items.Count - 1;
                     }
@@ -97,30 +90,26 @@ namespace mail
         private void رسائلي_KeyDown(object sender, KeyEventArgs e)
         {
             رقمالرسالة = this.رسائلي.SelectedIndex;
-            bool flag = (e.KeyCode == Keys.Return) || (e.KeyCode == Keys.Right);
-            if (flag)
+            if ((e.KeyCode == Keys.Return) || (e.KeyCode == Keys.Right))
             {
-                اسمملفي = Path.GetFileName(كافةالرسائل[رقمالرسالة].ToString());
-                message2 message = new message2();
-                message.ShowDialog(this);
+                اسمملفي = Path.GetFileName(كافةالرسائل[رقمالرسالة]);
+                message2 message2 = new message2();
+                message2.ShowDialog(this);
             }
             // Escape, Backspace or Left Arrow go back to the main window.
-            flag = ((e.KeyCode == Keys.Escape) || (e.KeyCode == Keys.Back)) || (e.KeyCode == Keys.Left);
-            if (flag)
+            if (((e.KeyCode == Keys.Escape) || (e.KeyCode == Keys.Back)) || (e.KeyCode == Keys.Left))
             {
                 Console.Beep();
                 base.Close();
                 base.Dispose();
             }
-            flag = e.KeyCode == Keys.Delete;
-            if (flag)
+            if (e.KeyCode == Keys.Delete)
             {
                 // In المهملات itself the message is deleted; any other box moves it to trash.
                 صندوقي = mail.اسمالصندوق;
                 this.حذفالرسائل();
             }
-            flag = (e.KeyCode == Keys.D) && e.Shift;
-            if (flag)
+            if ((e.KeyCode == Keys.D) && e.Shift)
             {
                 صندوقي = "المهملات";
                 this.حذفالرسائل();
@@ -135,20 +124,17 @@ namespace mail
         public void حذفالرسائل()
         {
             DialogResult result = MessageBox.Show("هل ترغب في حذ الرسالة", "حذف", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-            bool flag = result == DialogResult.Yes;
-            if (!flag)
+            if (result != DialogResult.Yes)
             {
                 return;
             }
             try
             {
                 رقمالرسالة = this.رسائلي.SelectedIndex;
-                ر1 = أسماء[رقمالرسالة].ToString();
-                flag = File.Exists(ر1);
-                if (flag)
+                ر1 = أسماء[رقمالرسالة];
+                if (File.Exists(ر1))
                 {
-                    flag = صندوقي == "المهملات";
-                    if (flag)
+                    if (صندوقي == "المهملات")
                     {
                         File.Delete(ر1);
                     }
@@ -161,11 +147,9 @@ namespace mail
                 ف1 = Path.GetDirectoryName(ر1);
                 ف2 = Path.GetFileNameWithoutExtension(ر1);
                 ف3 = ف1 + @"\" + ف2;
-                flag = Directory.Exists(ف3);
-                if (flag)
+                if (Directory.Exists(ف3))
                 {
-                    flag = صندوقي == "المهملات";
-                    if (flag)
+                    if (صندوقي == "المهملات")
                     {
                         DeleteDirectory(ف3);
                     }
@@ -208,22 +192,20 @@ namespace mail
 
         public static void RemoveReadonlyAttribute(DirectoryInfo dirInfo)
         {
-            bool flag = (dirInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly;
-            if (flag)
+            if ((dirInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
             {
                 dirInfo.Attributes = FileAttributes.Normal;
             }
-            foreach (FileInfo info in dirInfo.GetFiles())
+            foreach (FileInfo fileInfo in dirInfo.GetFiles())
             {
-                flag = (info.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly;
-                if (flag)
+                if ((fileInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                 {
-                    info.Attributes = FileAttributes.Normal;
+                    fileInfo.Attributes = FileAttributes.Normal;
                 }
             }
-            foreach (DirectoryInfo info2 in dirInfo.GetDirectories())
+            foreach (DirectoryInfo subDirInfo in dirInfo.GetDirectories())
             {
-                RemoveReadonlyAttribute(info2);
+                RemoveReadonlyAttribute(subDirInfo);
             }
         }
 
