@@ -23,13 +23,13 @@ namespace mail
             محتوى1 = محتوى3 = اسممرفق = "";
             try
                 {
-                محتوى1 = System.IO.File.ReadAllText(mail.مجلدي + "\\" + @"بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + message.اسمملفي);
+                محتوى1 = System.IO.File.ReadAllText(mail.مجلدي + @"\بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + message.اسمملفي);
                 اسممرفق = System.IO.Path.GetFileNameWithoutExtension(message.اسمملفي);
-                اسممرفق = mail.مجلدي + "\\" + @"بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + اسممرفق;
+                اسممرفق = mail.مجلدي + @"\بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + اسممرفق;
                 // Replace removes every occurrence of the marker text, not only the one at the
                 // start of the file.
                 محتوى3 = محتوى1.Replace("غيرمقروء ", "");
-                System.IO.File.WriteAllText(mail.مجلدي + "\\" + @"بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + message.اسمملفي, محتوى3);
+                System.IO.File.WriteAllText(mail.مجلدي + @"\بيانات\" + mail.رقمالحساب + @"\" + mail.اسمالصندوق + @"\" + message.اسمملفي, محتوى3);
                 }
             catch (Exception p)
                 {

@@ -53,7 +53,7 @@ public static string[] ملف1 = new string[0];
                 // مرفق2 and the combo items are filled in the same loop, so one index picks both.
                 // Copy never overwrites; an existing target or bad folder shows the error and
                 // keeps the dialog open.
-                File.Copy(مرفق2[ه3].ToString(), مجلدي1.Text + "\\" + مرفق.Text);
+                File.Copy(مرفق2[ه3], مجلدي1.Text + "\\" + مرفق.Text);
                 this.Close();
                 this.Dispose();
             }
@@ -78,8 +78,8 @@ public static string[] ملف1 = new string[0];
             مرفق2.Clear();
             for (int i = 0; i <= (ملف1.Length - 1); i++)
             {
-                مرفق2.Add(ملف1[i].ToString());
-                اسم3 = ملف1[i].ToString();
+                مرفق2.Add(ملف1[i]);
+                اسم3 = ملف1[i];
                 اسم3 = Path.GetFileName(اسم3);
                 مرفق.Items.Add(اسم3);
             }

@@ -86,17 +86,12 @@ namespace mail
 		    for(int i=1; i<=حسابات1.Length; i++) {
 		        setting_file_name = ".\\بيانات\\" + i + "\\setting.ini"; 
 			    xml_items.Clear();
-					XmlReader reader = XmlReader.Create(setting_file_name);
-					try {
+					using (XmlReader reader = XmlReader.Create(setting_file_name)) {
 						while (reader.Read()) {
 							if (reader.IsStartElement() && reader.Depth > 0) {
-								xml_items.Add(reader.Name.ToString(), reader.ReadString());
+								xml_items.Add(reader.Name, reader.ReadString());
 							}
 						}
-					}
-					finally {
-						if (reader != null)
-						((IDisposable)reader).Dispose();
 					}
 			    حسابات.Items.Add(xml_items[بريدي]);
 		    }

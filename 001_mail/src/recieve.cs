@@ -54,7 +54,7 @@ namespace mail
                             {
                             // Add throws on a repeated element name, and a missing key throws
                             // below. Either ends the whole fetch in the catch.
-                            xml_items.Add(readerxml.Name.ToString(), readerxml.ReadString());
+                            xml_items.Add(readerxml.Name, readerxml.ReadString());
                             }
                         }
                     }
@@ -66,7 +66,7 @@ namespace mail
                 مرور1 = xml_items[مروري];
                 أماني = xml_items[أماني2];
 
-                IPopLogon logon = new BasicPopLogon((مستخدم1), (مرور1));
+                IPopLogon logon = new BasicPopLogon(مستخدم1, مرور1);
           
                 pop = new PopClient(logon, خادم1, خادم2);
                 // Only the exact value "مفعل" turns SSL on; any other value connects without it.
@@ -79,8 +79,7 @@ namespace mail
                     throw new Exception("لم يتم الإتصال بالخادم بسبب خطأ ما في اسم المستخدم أو كلمة المرور أو لا يوجد أذن من الخادم لإستقبال الرسائل من برامج البريد المختلفة");
                     }
                 TKMP.Net.IMailData[] maildata = pop.GetMailList();
-                // This local عدد1 hides the static field of the same name.
-                int عدد1 = pop.MailDatas.Length;
+                عدد1 = pop.MailDatas.Length;
                 MessageBox.Show("الرسائل الجديدة " + عدد1 + " رسالة");
                 MailReader message1 = null;
                 Stream stream = null;
@@ -114,11 +113,11 @@ namespace mail
                             continue;
                         if (!Directory.Exists(مجلدملفات))
                             {
-                            DirectoryInfo di = Directory.CreateDirectory(مجلدملفات);
+                            Directory.CreateDirectory(مجلدملفات);
                             }
                         if (!Directory.Exists(مجلدملفات + @"\" + رقمملف))
                             {
-                           DirectoryInfo di2 =  Directory.CreateDirectory(مجلدملفات + @"\" + رقمملف);
+                            Directory.CreateDirectory(مجلدملفات + @"\" + رقمملف);
                             }
                         
                         file.FileSave(مجلدملفات + @"\" + رقمملف + @"\");

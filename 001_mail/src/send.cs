@@ -75,7 +75,7 @@ namespace mail
                         {
                         if (readerxml.IsStartElement() && readerxml.Depth > 0)
                             {
-                            xml_items.Add(readerxml.Name.ToString(), readerxml.ReadString());
+                            xml_items.Add(readerxml.Name, readerxml.ReadString());
                             }
                         }
                     }
@@ -151,7 +151,7 @@ namespace mail
                 {
                 if (openFileDialog1.FileName.Length > 0)
                     {
-                    مسارالملف = openFileDialog1.FileNames[0].ToString();
+                    مسارالملف = openFileDialog1.FileNames[0];
                     مسارمتعدد = openFileDialog1.FileNames;
                     خيارات1.Visible = true;
                     خيارات1.Items.AddRange(مسارمتعدد);
@@ -197,7 +197,7 @@ namespace mail
             مسارمتعدد = Environment.GetCommandLineArgs();
             for (int i = 1; i < معاملات.Length; i++)
                 {
-                قراءةمسار = معاملات[i].ToString();
+                قراءةمسار = معاملات[i];
                 }
             if (قراءةمسار == "")
                 {

@@ -29,7 +29,7 @@ namespace mail
 		public static string أماني2 = "أماني2";
             public static int الحسابات1; 
             public static string[] الحسابات = new string [] {}; 
-            public static string pp3 = "بيانات\\\\" + الحسابات1 + "\\setting.ini";
+            public static string pp3 = "بيانات\\" + الحسابات1 + "\\setting.ini";
             public static string اسممجلدي; 
 		Label خوادم2;
 		ComboBox خوادم;
@@ -290,7 +290,6 @@ namespace mail
 			وارد2.Size = new System.Drawing.Size(50, 18);
 
 			أمانصادر.AutoSize = true;
-			أمانصادر.AutoSize = true;
 			أمانصادر.Font = new System.Drawing.Font("Calibri", 12, FontStyle.Bold);
 			أمانصادر.Name = "أمانصادر";
 			أمانصادر.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
@@ -301,7 +300,6 @@ namespace mail
 			أمانصادر.Location = new System.Drawing.Point(10, 329);
 			أمانصادر.Size = new System.Drawing.Size(50, 18);
 
-			أمانوارد.AutoSize = true;
 			أمانوارد.AutoSize = true;
 			أمانوارد.Font = new System.Drawing.Font("Calibri", 12, FontStyle.Bold);
 			أمانوارد.Name = "أمانوارد";
@@ -430,7 +428,7 @@ namespace mail
 		void زر1_Click(object sender, EventArgs e)
 		{
             if(!Directory.Exists("بيانات")) {
-                DirectoryInfo di = Directory.CreateDirectory("بيانات");
+                Directory.CreateDirectory("بيانات");
             }
             
 
@@ -443,12 +441,12 @@ namespace mail
                 // first free number below it is taken.
                 while(Directory.Exists(".\\بيانات\\" + الحسابات1)) الحسابات1 --;
                 if(!Directory.Exists(".\\بيانات\\" + الحسابات1)) {
-                    DirectoryInfo di = Directory.CreateDirectory(".\\بيانات\\" + الحسابات1);
+                    Directory.CreateDirectory(".\\بيانات\\" + الحسابات1);
                     اسممجلدي = ".\\بيانات\\" + الحسابات1;
-                    DirectoryInfo da = Directory.CreateDirectory(اسممجلدي + "\\الوارد");
-                    DirectoryInfo da1 = Directory.CreateDirectory(اسممجلدي + "\\الصادر");
-                    DirectoryInfo da2 = Directory.CreateDirectory(اسممجلدي + "\\الحافظ");
-                    DirectoryInfo da3 = Directory.CreateDirectory(اسممجلدي + "\\المهملات");
+                    Directory.CreateDirectory(اسممجلدي + "\\الوارد");
+                    Directory.CreateDirectory(اسممجلدي + "\\الصادر");
+                    Directory.CreateDirectory(اسممجلدي + "\\الحافظ");
+                    Directory.CreateDirectory(اسممجلدي + "\\المهملات");
                     File.WriteAllText(اسممجلدي+"\\setting.ini","");
                 }
             }
@@ -489,8 +487,7 @@ namespace mail
 			}
 
 			pp3 = ".\\بيانات\\" + الحسابات1 + "\\setting.ini";
-			XmlWriter writer = XmlWriter.Create(pp3);
-			try {
+			using (XmlWriter writer = XmlWriter.Create(pp3)) {
 
 				writer.WriteStartDocument();
 				writer.WriteStartElement("configrationFile");
@@ -535,10 +532,6 @@ namespace mail
 				writer.WriteEndElement();
 				writer.WriteEndDocument();
 				writer.Close();
-			} finally {
-
-				if (writer != null)
-					((IDisposable)writer).Dispose();
 			}
 
 			Close();
@@ -596,17 +589,12 @@ namespace mail
 			    
 			    setting_file_name = ".\\بيانات\\" + mail.رقمالحساب + "\\setting.ini"; 
 			    xml_items.Clear();
-					XmlReader reader = XmlReader.Create(setting_file_name);
-					try {
+					using (XmlReader reader = XmlReader.Create(setting_file_name)) {
 						while (reader.Read()) {
 							if (reader.IsStartElement() && reader.Depth > 0) {
-								xml_items.Add(reader.Name.ToString(), reader.ReadString());
+								xml_items.Add(reader.Name, reader.ReadString());
 							}
 						}
-					}
-					finally {
-						if (reader != null)
-						((IDisposable)reader).Dispose();
 					}
 			    اسم2.Text = xml_items[اسمي];
 			    بريد2.Text = xml_items[بريدي];
