@@ -80,15 +80,6 @@ namespace mail
             this.ResumeLayout(false);
             this.PerformLayout();
             }
-        #region using
-        #endregion
-        #region declarations
-        #endregion
-        #region events
-        #endregion
-        #region designer
-
-        #endregion
 
         /// <summary>
         /// Backspace closes the window as well as Escape, so it never deletes text in this box.

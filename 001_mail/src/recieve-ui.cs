@@ -34,8 +34,6 @@ namespace mail
             this.PerformLayout();
 
             }
-        #region using
-        #endregion
         #region declarations
         /// <summary>
         /// All of these are static and shared by every recieve window. recieve_Load resets the
@@ -72,11 +70,6 @@ namespace mail
         public static string مرور1;
         public static string أماني;
         public static string مجلدملفات;
-        #endregion
-        #region events
-        #endregion
-        #region designer
-
         #endregion
         }
     }

@@ -149,12 +149,6 @@ namespace mail
             this.ResumeLayout(false);
             this.PerformLayout();
             }
-        #region using
-        #endregion
-        #region declarations
-        #endregion
-        #region events
-        #endregion
         #region designer
         private Label جهة1;
         private TextBox جهة2;
