@@ -369,7 +369,6 @@ string c2 = "you have to choose the correct python path";
 string c3 = "you have to set java path folder";
 string c4 = "you have to choose the correct java path";
 string c5 = "this file did not adding to project yet";
-// The "+" joins two literals at compile time into one constant. The split only serves line length.
 string c6 = "do you want to create new project and adding this file to it?";
 // Ends with ": " because the current project name is appended. The matching gengo initializer has
 // no colon, so the text before the first switch differs slightly from the text after it.
@@ -383,6 +382,7 @@ string c12 = "mbLang studio";
 string c13 = "mbLang file list";
 string c14 = "editing";
 string c15 = "errors list";
+// The "+" joins two literals at compile time into one constant. The split only serves line length.
 string c16 = "Before you can perform this operation, you must first create a project. Would you like to cr" +
 "eate it now?";
 // The trailing space separates this text from the name appended after it.
