@@ -1,5 +1,5 @@
 // Stand-in for System.Speech.Synthesis, the speech engine of Windows, which Mono does not have.
-// It holds only what 003_elsanor calls and hands the speech on to Debian's espeak-ng.
+// It holds only what elsanor calls and hands the speech on to Debian's espeak-ng.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;

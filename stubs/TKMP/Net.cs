@@ -1,5 +1,5 @@
 // Stand-in for the POP3 client of the TKMP mail library, which no registry serves. It holds only
-// the members that 001_mail calls and hands the work on to MailKit.
+// the members that the mail program calls and hands the work on to MailKit.
 using System.IO;
 using MailKit.Net.Pop3;
 using MailKit.Security;

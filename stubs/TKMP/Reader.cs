@@ -1,5 +1,5 @@
 // Stand-in for the message reader of the TKMP mail library, which no registry serves. It holds
-// only the members that 001_mail calls and hands the parsing on to MimeKit.
+// only the members that the mail program calls and hands the parsing on to MimeKit.
 using System.IO;
 using System.Linq;
 using MimeKit;
