@@ -41,7 +41,6 @@ namespace mail
         private int outcoming = 587;
         private DateTime dt = DateTime.Now;
         private DateTime dt2 = DateTime.UtcNow;
-        private string مسارالملف = "";
         public send()
             {
             InitializeComponent();
@@ -151,7 +150,6 @@ namespace mail
                 {
                 if (openFileDialog1.FileName.Length > 0)
                     {
-                    مسارالملف = openFileDialog1.FileNames[0];
                     مسارمتعدد = openFileDialog1.FileNames;
                     خيارات1.Visible = true;
                     خيارات1.Items.AddRange(مسارمتعدد);

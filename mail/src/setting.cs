@@ -440,15 +440,13 @@ namespace mail
                 // With a gap in the numbering, count + 1 names a folder that is there: the
                 // first free number below it is taken.
                 while(Directory.Exists(".\\بيانات\\" + الحسابات1)) الحسابات1 --;
-                if(!Directory.Exists(".\\بيانات\\" + الحسابات1)) {
-                    Directory.CreateDirectory(".\\بيانات\\" + الحسابات1);
-                    اسممجلدي = ".\\بيانات\\" + الحسابات1;
-                    Directory.CreateDirectory(اسممجلدي + "\\الوارد");
-                    Directory.CreateDirectory(اسممجلدي + "\\الصادر");
-                    Directory.CreateDirectory(اسممجلدي + "\\الحافظ");
-                    Directory.CreateDirectory(اسممجلدي + "\\المهملات");
-                    File.WriteAllText(اسممجلدي+"\\setting.ini","");
-                }
+                Directory.CreateDirectory(".\\بيانات\\" + الحسابات1);
+                اسممجلدي = ".\\بيانات\\" + الحسابات1;
+                Directory.CreateDirectory(اسممجلدي + "\\الوارد");
+                Directory.CreateDirectory(اسممجلدي + "\\الصادر");
+                Directory.CreateDirectory(اسممجلدي + "\\الحافظ");
+                Directory.CreateDirectory(اسممجلدي + "\\المهملات");
+                File.WriteAllText(اسممجلدي+"\\setting.ini","");
             }
             
             if(mail.الإعداد == "تعديل") {
